@@ -46,8 +46,8 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Licensing
 
 		public int GetMaxWords()
 		{
-			// The trial edition is capped at 99 words.
-			return _licenseManager.IsTrial() ? 99 : int.MaxValue;
+			// The trial edition is capped at 200 words.
+			return _licenseManager.IsTrial() ? 200 : int.MaxValue;
 		}
 
 		public bool CanSearch()

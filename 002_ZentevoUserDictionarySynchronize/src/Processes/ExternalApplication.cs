@@ -18,8 +18,9 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Processes
 		{
 			try
 			{
-				// Process.Start can return null without an error when no new process is started.
-				return System.Diagnostics.Process.Start(_applicationExecutable, parameter) == null
+				// Process.Start can return null without an error when no new process is started. The
+				// parameter is quoted so that a path with spaces or backslashes stays one argument.
+				return System.Diagnostics.Process.Start(_applicationExecutable, "\"" + parameter + "\"") == null
 					? string.Format(Resources.CannotRunApplication, _applicationExecutable)
 					: null;
 			}

@@ -252,7 +252,7 @@ namespace Zentevo.UserDictionarySynchronizer.Forms
     private void InitializeApplicationInformation()
     {
       SupportedApplicationsComboBox.DataSource = ApplicationInformation.SupportedApplications;
-      ApplicationUserWordListDataGrid.DataSource = ApplicationInformation.SupportedApplications;
+      ApplicationUserWordListDataGrid.DataSource = ApplicationInformation.SupportedApplications.ToArray();
       // Column 0 and column 1 come from the bound ApplicationInformation properties. Column 1
       // holds the list file path read by the open-with handlers.
       ApplicationUserWordListDataGrid.Columns[0].Width = 130;
