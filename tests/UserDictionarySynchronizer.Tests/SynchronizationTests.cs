@@ -62,10 +62,10 @@ namespace UserDictionarySynchronizer.Tests
 
             synchronizer.Save(applications);
 
-            Assert.Equal("personal_ws-1.1 en 2\r\noffice\r\nété\r\n", File.ReadAllText(TestLists.FileOf("Aspell")));
+            Assert.Equal("personal_ws-1.1 en 2\r\noffice\r\nété\r\n", File.ReadAllText(applications[0].UserDictionaryFileName));
             Assert.Equal(new byte[] { 0xFF, 0xFE }.Concat(Encoding.Unicode.GetBytes("office\r\nété\r\n")),
-                File.ReadAllBytes(TestLists.FileOf("Microsoft Office")));
-            Assert.Equal("office\nété\n", File.ReadAllText(TestLists.FileOf("Firefox [main.default]")));
+                File.ReadAllBytes(applications[6].UserDictionaryFileName));
+            Assert.Equal("office\nété\n", File.ReadAllText(applications[3].UserDictionaryFileName));
             Assert.False(Synchronizer.IsDirty);
             Assert.Equal(2, _dirtyCalls);
             Assert.Equal(2, synchronizer.GetMaxWords(applications));

@@ -27,7 +27,6 @@ namespace UserDictionarySynchronizer.Tests
             Environment.SetEnvironmentVariable("ProgramFiles(x86)", Root);
             Environment.SetEnvironmentVariable("ProgramFiles", Root);
             Directory.CreateDirectory(Path.Combine(Config, "Mozilla/Firefox/Profiles/empty.profile"));
-            Write();
         }
 
         public static List<ApplicationInformation> Reset()
@@ -39,11 +38,6 @@ namespace UserDictionarySynchronizer.Tests
                 application.UserDictionaryEntries.AddRange(new DictionaryFile(application).GetEntries());
             }
             return ApplicationInformation.SupportedApplications;
-        }
-
-        public static string FileOf(string applicationName)
-        {
-            return ApplicationInformation.SupportedApplications.Find(a => a.ApplicationName == applicationName).UserDictionaryFileName;
         }
 
         private static void Write()
