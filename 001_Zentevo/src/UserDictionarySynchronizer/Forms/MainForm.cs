@@ -155,9 +155,10 @@ namespace Zentevo.UserDictionarySynchronizer.Forms
     /// <param name="e">Event arguments, not used.</param>
     void AboutToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      AboutForm frm = new AboutForm();
-
-      frm.ShowDialog();
+      using (AboutForm frm = new AboutForm())
+      {
+        frm.ShowDialog();
+      }
     }
     /// <summary>
     /// Event handler: The help button was clicked.
