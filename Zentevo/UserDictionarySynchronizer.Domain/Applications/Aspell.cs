@@ -98,8 +98,8 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Applications
 		/// </summary>
 		private static string GetProgramFilesX86Folder()
 		{
-			bool isOperatingSystem32Bits = (8 == IntPtr.Size) || !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432"));
-			return isOperatingSystem32Bits
+			bool isOperatingSystem64Bits = (8 == IntPtr.Size) || !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432"));
+			return isOperatingSystem64Bits
 				? Environment.GetEnvironmentVariable("ProgramFiles(x86)")
 				: Environment.GetEnvironmentVariable("ProgramFiles");
 		}
