@@ -52,7 +52,7 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Applications
 		private static IEnumerable<UserDictionaryFileNamePlusProfileName> GetUserDictionaryFileNames()
 		{
 			// {0} is filled with each profile folder name.
-			string userProfileDirectory = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Mozilla\Firefox\Profiles\{0}\persdict.dat");
+			string userDictionaryFileNameFormat = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Mozilla\Firefox\Profiles\{0}\persdict.dat");
 			List<UserDictionaryFileNamePlusProfileName> userDictionaryFileNames = new List<UserDictionaryFileNamePlusProfileName>();
 
 			IEnumerable<string> profileNames = GetUserProfileNames();
@@ -60,7 +60,7 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Applications
 			{
 				// A profile folder without persdict.dat is skipped, so profiles where no word was
 				// ever added do not appear.
-				string userDictionaryFileName = string.Format(userProfileDirectory, profileName);
+				string userDictionaryFileName = string.Format(userDictionaryFileNameFormat, profileName);
 				if (System.IO.File.Exists(userDictionaryFileName))
 				{
 					UserDictionaryFileNamePlusProfileName userDictionaryFileNamePlusProfileName;
