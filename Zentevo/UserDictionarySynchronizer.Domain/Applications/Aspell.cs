@@ -41,9 +41,7 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Applications
 			string userDictionaryFileName = GetUserDictionaryFileName();
 			if (userDictionaryFileName != null)
 			{
-				// The path is looked up a second time here; it exists only if the first lookup
-				// found the file.
-				Aspell applicationInformation = new Aspell(GetUserDictionaryFileName());
+				Aspell applicationInformation = new Aspell(userDictionaryFileName);
 				applicationInformationList.Add(applicationInformation);
 			}
 

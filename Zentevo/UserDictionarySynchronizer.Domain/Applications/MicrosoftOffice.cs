@@ -39,9 +39,7 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Applications
 			string userDictionaryFileName = GetUserDictionaryFileName();
 			if (userDictionaryFileName != null)
 			{
-				// The path is looked up a second time here; it exists only if the first lookup
-				// found the file.
-				MicrosoftOffice applicationInformation = new MicrosoftOffice(GetUserDictionaryFileName());
+				MicrosoftOffice applicationInformation = new MicrosoftOffice(userDictionaryFileName);
 				applicationInformationList.Add(applicationInformation);
 			}
 

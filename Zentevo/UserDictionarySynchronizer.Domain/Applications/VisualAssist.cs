@@ -39,9 +39,7 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Applications
 			string userDictionaryFileName = GetUserDictionaryFileName();
 			if (userDictionaryFileName != null)
 			{
-				// The path is looked up a second time here; it exists only if the first lookup
-				// found the file.
-				VisualAssist applicationInformation = new VisualAssist(GetUserDictionaryFileName());
+				VisualAssist applicationInformation = new VisualAssist(userDictionaryFileName);
 				applicationInformationList.Add(applicationInformation);
 			}
 

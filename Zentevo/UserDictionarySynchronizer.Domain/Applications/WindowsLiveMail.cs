@@ -39,9 +39,7 @@ namespace Zentevo.UserDictionarySynchronizer.Domain.Applications
 			string userDictionaryFileName = GetUserDictionaryFileName();
 			if (userDictionaryFileName != null)
 			{
-				// The path is looked up a second time here; it exists only if the first lookup
-				// found the file.
-				WindowsLiveMail applicationInformation = new WindowsLiveMail(GetUserDictionaryFileName());
+				WindowsLiveMail applicationInformation = new WindowsLiveMail(userDictionaryFileName);
 				applicationInformationList.Add(applicationInformation);
 			}
 
