@@ -226,9 +226,8 @@ namespace Zentevo.UserDictionarySynchronizer.Forms
     /// <param name="e">Key press event arguments.</param>
     void SearchTextTextBox_KeyPress(object sender, KeyPressEventArgs e)
     {
-      // Character 13 is Enter. Marking it handled stops the key from being processed further by
-      // the text box.
-      if (e.KeyChar == ((char)13))
+      // Marking Enter handled stops the key from being processed further by the text box.
+      if (e.KeyChar == (char)Keys.Enter)
       {
         Search();
         e.Handled = true;
