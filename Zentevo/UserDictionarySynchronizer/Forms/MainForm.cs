@@ -272,19 +272,17 @@ namespace Zentevo.UserDictionarySynchronizer.Forms
       // 120, 40 and 0 words. Rows.Add(0) would throw, hence the guard.
       if (ApplicationInformation.MaxUserWordCount > 0) UserWordsDataGrid.Rows.Add(ApplicationInformation.MaxUserWordCount);
 
-      ApplicationInformation applicationInformation;
       int rowIndex;
 
       foreach (ApplicationInformation item in ApplicationInformation.SupportedApplications)
       {
-        applicationInformation = item;
         rowIndex = 0;
 
         foreach (string entry in item.UserDictionaryEntries)
         {
           // Words are addressed by column name, so two applications with the same ApplicationName
           // would write into one column.
-          UserWordsDataGrid[applicationInformation.ApplicationName, rowIndex++].Value = entry;
+          UserWordsDataGrid[item.ApplicationName, rowIndex++].Value = entry;
         }
       }
     }
